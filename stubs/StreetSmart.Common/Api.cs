@@ -1,4 +1,4 @@
-// Stand-in for the StreetSmart API and the imagery and sign-in service behind it: the factories,
+// Stand-in for the StreetSmart.Common API and the imagery and sign-in service behind it: the factories,
 // interfaces, viewer type and login exception that SimpleDemo calls.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in for the StreetSmart API and the imagery behind it: a panorama viewer that draws the
+// Stand-in for the StreetSmart.Common API and the imagery behind it: a panorama viewer that draws the
 // recording it views and, while they are visible, the other recordings around it.
 using System.Collections.Generic;
 using System.Drawing;

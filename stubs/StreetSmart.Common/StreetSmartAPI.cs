@@ -1,4 +1,4 @@
-// Stand-in for the StreetSmart API and the imagery and sign-in service behind it: signs in the
+// Stand-in for the StreetSmart.Common API and the imagery and sign-in service behind it: signs in the
 // account set on this machine in STREETSMART_ACCOUNT and opens the recording of recordings.csv
 // nearest to a point.
 using System;
