@@ -1,5 +1,5 @@
-// Stand-in for the StreetSmart.Common API and the imagery and sign-in service behind it: the factories,
-// interfaces, viewer type and login exception that SimpleDemo calls.
+// Stand-in for the StreetSmart.Common API and the imagery and sign-in service behind it: the
+// factories, interfaces, viewer type and login exception that SimpleDemo calls.
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
