@@ -1,6 +1,6 @@
-// Stand-in for the StreetSmart.Common API and the imagery and sign-in service behind it: signs in the
-// account set on this machine in STREETSMART_ACCOUNT and opens the recording of recordings.csv
-// nearest to a point.
+// Stand-in for the StreetSmart.Common API and the imagery and sign-in service behind it: signs in
+// the account set on this machine in STREETSMART_ACCOUNT and opens the recording of
+// recordings.csv nearest to a point.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
