@@ -82,7 +82,14 @@ namespace StreetSmart_Simple_Example
             
             // The coordinate string is "x y" in EPSG:31467, the same system passed to Init, so the
             // two must change together.
-            _viewers = await _api.Open("3477020.35 5552941.91", viewerOptions);
+            try
+            {
+                _viewers = await _api.Open("3477020.35 5552941.91", viewerOptions);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message);
+            }
         }
 
         private void recordinglocations_Click(object sender, EventArgs e)
